@@ -15,8 +15,7 @@ namespace TalreTro.ETicket.ApiHelper
             {
                 o_sb.Append(i_byte.ToString("x2").ToUpper());
             }
-            string s_MD5 = o_sb.ToString();
-            return s_MD5;
+            return o_sb.ToString();
         }
 
         public static string MD5(string s_key)
@@ -28,8 +27,7 @@ namespace TalreTro.ETicket.ApiHelper
             {
                 o_sb.Append(i_byte.ToString("x2"));
             }
-            string s_MD5 = o_sb.ToString();
-            return s_MD5;
+            return o_sb.ToString();
         }
     }
 }
